@@ -13,8 +13,7 @@ typeof(WebcamManagert).GetMethod("Start", BindingFlags.NonPublic | BindingFlags.
 Console.WriteLine(string.Join(", ", manager.dropDown.options.Concat(manager.shaderDown.options).Select(option => option.text)));
 void show() => Console.WriteLine(renderer.material.name + " shows " + renderer.material.mainTexture?.deviceName);
 show();
-string line;
-while((line = Console.ReadLine()) != null) {
+while(Console.ReadLine() is string line) {
     var words = line.Split(' ');
     if(words[0] == "quit") manager.EndApp();
     else (words[0] == "camera" ? manager.dropDown : manager.shaderDown).onValueChanged.ForEach(listener => listener(int.Parse(words[1])));

@@ -27,6 +27,7 @@ public class WebcamManagert : MonoBehaviour {
         // Stop the running camera before replacing it, since a device left playing may stay locked
         // and the new texture could fail to start.
         if(tex != null && tex.isPlaying) tex.Stop();
+        if(tex != null) Destroy(tex);
         tex = new WebCamTexture(devices[z].name);
         GetComponent<Renderer>().material.mainTexture = tex;
 

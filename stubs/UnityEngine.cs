@@ -7,15 +7,15 @@ namespace UnityEngine {
     public class MonoBehaviour {
         public GameObject gameObject;
         public T GetComponent<T>() => (T)gameObject.components.Find(c => c is T);
+        public static void Destroy(WebCamTexture texture) => Debug.Log(texture.deviceName + " destroyed");
     }
     public class Renderer { public Material material; }
     public class Material { public string name; public WebCamTexture mainTexture; }
     public enum FilterMode { Trilinear }
     public struct WebCamDevice { public string name; }
-    public class WebCamTexture {
+    public class WebCamTexture(string name) {
         public static WebCamDevice[] devices;
-        public string deviceName; public bool isPlaying; public FilterMode filterMode;
-        public WebCamTexture(string name) { deviceName = name; }
+        public string deviceName = name; public bool isPlaying; public FilterMode filterMode;
         public void Play() { isPlaying = true; Debug.Log(deviceName + " plays"); }
         public void Stop() { isPlaying = false; Debug.Log(deviceName + " stops"); }
     }
@@ -24,7 +24,7 @@ namespace UnityEngine {
 }
 namespace UnityEngine.UI {
     public class Dropdown {
-        public class OptionData { public string text; public OptionData(string text) { this.text = text; } }
+        public class OptionData(string text) { public string text = text; }
         public class DropdownEvent : List<Action<int>> { public void AddListener(Action<int> call) => Add(call); }
         public List<OptionData> options = new();
         public DropdownEvent onValueChanged = new();
