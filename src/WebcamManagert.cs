@@ -21,7 +21,7 @@ public class WebcamManagert : MonoBehaviour {
         // re-applied to the new material.
         GetComponent<Renderer>().material.mainTexture = tex;
     }
-    //do soemthing when a new option is chosen
+    //do something when a new option is chosen
     void onDropDown(int z) {
         Debug.Log(z);
         // Stop the running camera before replacing it, since a device left playing may stay locked
