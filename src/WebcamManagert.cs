@@ -10,8 +10,8 @@ public class WebcamManagert : MonoBehaviour {
     }
     public int index;
     WebCamDevice[] devices;
-    public UnityEngine.UI.Dropdown dropDown;
-    public UnityEngine.UI.Dropdown shaderDown;
+    public Dropdown dropDown;
+    public Dropdown shaderDown;
     public ShaderRecord[] shaders;
     // For Acquiring the Webcam Feed
     WebCamTexture tex;
