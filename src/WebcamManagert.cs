@@ -15,20 +15,20 @@ public class WebcamManagert : MonoBehaviour {
     public ShaderRecord[] shaders;
     // For Acquiring the Webcam Feed
     WebCamTexture tex;
-    void onShaderChange(int z) {
-        GetComponent<Renderer>().material = shaders[z].shader;
+    void onShaderChange(int option) {
+        GetComponent<Renderer>().material = shaders[option].shader;
         // Swapping the material drops the old texture binding, so the current camera feed is
         // re-applied to the new material.
         GetComponent<Renderer>().material.mainTexture = tex;
     }
     //do something when a new option is chosen
-    void onDropDown(int z) {
-        Debug.Log(z);
+    void onDropDown(int option) {
+        Debug.Log(option);
         // Stop the running camera before replacing it, since a device left playing may stay locked
         // and the new texture could fail to start.
         if(tex != null && tex.isPlaying) tex.Stop();
         if(tex != null) Destroy(tex);
-        tex = new WebCamTexture(devices[z].name);
+        tex = new WebCamTexture(devices[option].name);
         GetComponent<Renderer>().material.mainTexture = tex;
 
         if(!tex.isPlaying) {
